@@ -205,8 +205,7 @@ public class GameManagerScript : MonoBehaviour
 				StngObjective = "Kill "+ killEnemy + " enemies in " +minutes+ " Min.";
 				StngLevelCash = "Level Cash: $ "+ levelCash;
 				StrngTagLine = "The City Needs You";
-				// Scene 0 activates distinct enemies through the permutation. The other scenes
-				// draw indexes independently, so one enemy can be picked twice and fewer than
+				// Every scene activates distinct enemies through the permutation, so exactly
 				// killEnemy become active.
 				DecimalRandomGenerate(Arr_Enemies.Length);
 				for (int k =0; k < killEnemy; k++)
@@ -466,7 +465,8 @@ public class GameManagerScript : MonoBehaviour
 			}		
 		}
 		}
-		
+		// Scenes 1 to 3 take their enemies from this permutation.
+		DecimalRandomGenerate(Arr_Enemies.Length);
 		if(PlayerPrefs.GetInt("SceneNumber")==1)	
 		{
 		if (PlayerPrefs.GetInt("LevelNumber") ==0)
@@ -484,7 +484,7 @@ public class GameManagerScript : MonoBehaviour
 				
 			for (int k =0; k < killEnemy; k++)
 			{
-				enemyIndex = Random.Range(0, Arr_Enemies.Length);
+				enemyIndex = randomNumbers[k];
 				Arr_Enemies[enemyIndex].SetActive (true);
 			}
 		}
@@ -501,7 +501,7 @@ public class GameManagerScript : MonoBehaviour
 			StngLevelCash = "Level Cash: $ "+ levelCash;
 		for (int k =0; k < killEnemy; k++)
 			{
-				enemyIndex = Random.Range(0, Arr_Enemies.Length);
+				enemyIndex = randomNumbers[k];
 				Arr_Enemies[enemyIndex].SetActive (true);
 			}
 		}
@@ -519,7 +519,7 @@ public class GameManagerScript : MonoBehaviour
 			StngMinHS = "Minimum HeadShot: "+ MinHeadShot;
 			for (int k =0; k < killEnemy; k++)
 			{
-				enemyIndex = Random.Range(0, Arr_Enemies.Length);
+				enemyIndex = randomNumbers[k];
 				Arr_Enemies[enemyIndex].SetActive (true);
 			}
 			}
@@ -537,7 +537,7 @@ public class GameManagerScript : MonoBehaviour
 			StngMinHS = "Minimum HeadShot: "+ MinHeadShot;
 			for (int k =0; k < killEnemy; k++)
 			{
-				enemyIndex = Random.Range(0, Arr_Enemies.Length);
+				enemyIndex = randomNumbers[k];
 				Arr_Enemies[enemyIndex].SetActive (true);
 			}
 			}
@@ -555,7 +555,7 @@ public class GameManagerScript : MonoBehaviour
 			StngMinHS = "Minimum HeadShot: "+ MinHeadShot;
 			for (int k =0; k < killEnemy; k++)
 				{
-					enemyIndex = Random.Range(0, Arr_Enemies.Length);
+					enemyIndex = randomNumbers[k];
 					Arr_Enemies[enemyIndex].SetActive (true);
 				}
 		}
@@ -573,7 +573,7 @@ public class GameManagerScript : MonoBehaviour
 			StngMinHS = "Minimum HeadShot: "+ MinHeadShot;
 			for (int k =0; k < killEnemy; k++)
 				{
-					enemyIndex = Random.Range(0, Arr_Enemies.Length);
+					enemyIndex = randomNumbers[k];
 					Arr_Enemies[enemyIndex].SetActive (true);
 				}
 			}
@@ -591,7 +591,7 @@ public class GameManagerScript : MonoBehaviour
 			StngMinHS = "Minimum HeadShot: "+ MinHeadShot;
 			for (int k =0; k < killEnemy; k++)
 				{
-					enemyIndex = Random.Range(0, Arr_Enemies.Length);
+					enemyIndex = randomNumbers[k];
 					Arr_Enemies[enemyIndex].SetActive (true);
 				}		
 			}
@@ -609,7 +609,7 @@ public class GameManagerScript : MonoBehaviour
 			StngMinHS = "Minimum HeadShot: "+ MinHeadShot;
 			for (int k =0; k < killEnemy; k++)
 				{
-					enemyIndex = Random.Range(0, Arr_Enemies.Length);
+					enemyIndex = randomNumbers[k];
 					Arr_Enemies[enemyIndex].SetActive (true);
 				}	
 			}
@@ -627,7 +627,7 @@ public class GameManagerScript : MonoBehaviour
 			StngMinHS = "Minimum HeadShot: "+ MinHeadShot;
 			for (int k =0; k < killEnemy; k++)
 				{
-					enemyIndex = Random.Range(0, Arr_Enemies.Length);
+					enemyIndex = randomNumbers[k];
 					Arr_Enemies[enemyIndex].SetActive (true);
 				}
 			}
@@ -645,7 +645,7 @@ public class GameManagerScript : MonoBehaviour
 			StngMinHS = "Minimum HeadShot: "+ MinHeadShot;
 			for (int k =0; k < killEnemy; k++)
 			{
-				enemyIndex = Random.Range(0, Arr_Enemies.Length);
+				enemyIndex = randomNumbers[k];
 				Arr_Enemies[enemyIndex].SetActive (true);
 			}
 		}
@@ -663,7 +663,7 @@ public class GameManagerScript : MonoBehaviour
 			StngMinHS = "Minimum HeadShot: "+ MinHeadShot;
 			for (int k =0; k < killEnemy; k++)
 			{
-				enemyIndex = Random.Range(0, Arr_Enemies.Length);
+				enemyIndex = randomNumbers[k];
 				Arr_Enemies[enemyIndex].SetActive (true);
 			}
 		}
@@ -681,7 +681,7 @@ public class GameManagerScript : MonoBehaviour
 			StngMinHS = "Minimum HeadShot: "+ MinHeadShot;
 			for (int k =0; k < killEnemy; k++)
 			{
-				enemyIndex = Random.Range(0, Arr_Enemies.Length);
+				enemyIndex = randomNumbers[k];
 				Arr_Enemies[enemyIndex].SetActive (true);
 			}
 		}
@@ -699,7 +699,7 @@ public class GameManagerScript : MonoBehaviour
 			StngMinHS = "Minimum HeadShot: "+ MinHeadShot;
 			for (int k =0; k < killEnemy; k++)
 			{
-				enemyIndex = Random.Range(0, Arr_Enemies.Length);
+				enemyIndex = randomNumbers[k];
 				Arr_Enemies[enemyIndex].SetActive (true);
 			}
 		}
@@ -717,7 +717,7 @@ public class GameManagerScript : MonoBehaviour
 		StngMinHS = "Minimum HeadShot: "+ MinHeadShot;
 		for (int k =0; k < killEnemy; k++)
 		{
-			enemyIndex = Random.Range(0, Arr_Enemies.Length);
+			enemyIndex = randomNumbers[k];
 			Arr_Enemies[enemyIndex].SetActive (true);
 		}
 	}
@@ -735,7 +735,7 @@ public class GameManagerScript : MonoBehaviour
 		StngMinHS = "Minimum HeadShot: "+ MinHeadShot;
 		for (int k =0; k < killEnemy; k++)
 		{
-			enemyIndex = Random.Range(0, Arr_Enemies.Length);
+			enemyIndex = randomNumbers[k];
 			Arr_Enemies[enemyIndex].SetActive (true);
 		}
 		}
@@ -757,7 +757,7 @@ public class GameManagerScript : MonoBehaviour
 				StngLevelCash = "Level Cash: $ "+ levelCash;
 			for (int k =0; k < killEnemy; k++)
 			{
-				enemyIndex = Random.Range(0, Arr_Enemies.Length);
+				enemyIndex = randomNumbers[k];
 				Arr_Enemies[enemyIndex].SetActive (true);
 			}
 		}
@@ -775,7 +775,7 @@ public class GameManagerScript : MonoBehaviour
 			StngLevelCash = "Level Cash: $ "+ levelCash;
 			for (int k =0; k < killEnemy; k++)
 			{
-			enemyIndex = Random.Range(0, Arr_Enemies.Length);
+			enemyIndex = randomNumbers[k];
 			Arr_Enemies[enemyIndex].SetActive (true);
 			}
 			
@@ -794,7 +794,7 @@ public class GameManagerScript : MonoBehaviour
 			StngMinHS = "Minimum HeadShot: "+ MinHeadShot;
 			for (int k =0; k < killEnemy; k++)
 				{
-					enemyIndex = Random.Range(0, Arr_Enemies.Length);
+					enemyIndex = randomNumbers[k];
 					Arr_Enemies[enemyIndex].SetActive (true);
 				}	
 			}
@@ -811,7 +811,7 @@ public class GameManagerScript : MonoBehaviour
 			StngLevelCash = "Level Cash: $ "+ levelCash;
 			for (int k =0; k < killEnemy; k++)
 				{
-					enemyIndex = Random.Range(0, Arr_Enemies.Length);
+					enemyIndex = randomNumbers[k];
 					Arr_Enemies[enemyIndex].SetActive (true);
 				}
 		}
@@ -828,7 +828,7 @@ public class GameManagerScript : MonoBehaviour
 			StngLevelCash = "Level Cash: $ "+ levelCash;
             for (int k =0; k < killEnemy; k++)
 			{
-				enemyIndex = Random.Range(0, Arr_Enemies.Length);
+				enemyIndex = randomNumbers[k];
 				Arr_Enemies[enemyIndex].SetActive (true);
 			}
 		}
@@ -846,7 +846,7 @@ public class GameManagerScript : MonoBehaviour
 			StngMinHS = "Minimum HeadShot: "+ MinHeadShot;
 			for (int k =0; k < killEnemy; k++)
 			{
-				enemyIndex = Random.Range(0, Arr_Enemies.Length);
+				enemyIndex = randomNumbers[k];
 				Arr_Enemies[enemyIndex].SetActive (true);
 			}
 		}
@@ -864,7 +864,7 @@ public class GameManagerScript : MonoBehaviour
 				StngMinHS = "Minimum HeadShot: "+ MinHeadShot;
 				for (int k =0; k < killEnemy; k++)
 				{
-					enemyIndex = Random.Range(0, Arr_Enemies.Length);
+					enemyIndex = randomNumbers[k];
 					Arr_Enemies[enemyIndex].SetActive (true);
 				}
 			}
@@ -882,7 +882,7 @@ public class GameManagerScript : MonoBehaviour
 				StngMinHS = "Minimum HeadShot: "+ MinHeadShot;
 				for (int k =0; k < killEnemy; k++)
 				{
-					enemyIndex = Random.Range(0, Arr_Enemies.Length);
+					enemyIndex = randomNumbers[k];
 					Arr_Enemies[enemyIndex].SetActive (true);
 				}
 			}
@@ -900,7 +900,7 @@ public class GameManagerScript : MonoBehaviour
 				StngMinHS = "Minimum HeadShot: "+ MinHeadShot;
 				for (int k =0; k < killEnemy; k++)
 				{
-					enemyIndex = Random.Range(0, Arr_Enemies.Length);
+					enemyIndex = randomNumbers[k];
 					Arr_Enemies[enemyIndex].SetActive (true);
 				}
 			}
@@ -918,7 +918,7 @@ public class GameManagerScript : MonoBehaviour
 				StngMinHS = "Minimum HeadShot: "+ MinHeadShot;
 				for (int k =0; k < killEnemy; k++)
 				{
-					enemyIndex = Random.Range(0, Arr_Enemies.Length);
+					enemyIndex = randomNumbers[k];
 					Arr_Enemies[enemyIndex].SetActive (true);
 				}
 			}
@@ -936,7 +936,7 @@ public class GameManagerScript : MonoBehaviour
 				StngMinHS = "Minimum HeadShot: "+ MinHeadShot;
 				for (int k =0; k < killEnemy; k++)
 				{
-					enemyIndex = Random.Range(0, Arr_Enemies.Length);
+					enemyIndex = randomNumbers[k];
 					Arr_Enemies[enemyIndex].SetActive (true);
 				}
 			}
@@ -954,7 +954,7 @@ public class GameManagerScript : MonoBehaviour
 				StngMinHS = "Minimum HeadShot: "+ MinHeadShot;
 				for (int k =0; k < killEnemy; k++)
 				{
-					enemyIndex = Random.Range(0, Arr_Enemies.Length);
+					enemyIndex = randomNumbers[k];
 					Arr_Enemies[enemyIndex].SetActive (true);
 				}
 			}
@@ -972,7 +972,7 @@ public class GameManagerScript : MonoBehaviour
 				StngMinHS = "Minimum HeadShot: "+ MinHeadShot;
 				for (int k =0; k < killEnemy; k++)
 				{
-					enemyIndex = Random.Range(0, Arr_Enemies.Length);
+					enemyIndex = randomNumbers[k];
 					Arr_Enemies[enemyIndex].SetActive (true);
 				}
 			}
@@ -990,7 +990,7 @@ public class GameManagerScript : MonoBehaviour
 				StngMinHS = "Minimum HeadShot: "+ MinHeadShot;
 				for (int k =0; k < killEnemy; k++)
 				{
-					enemyIndex = Random.Range(0, Arr_Enemies.Length);
+					enemyIndex = randomNumbers[k];
 					Arr_Enemies[enemyIndex].SetActive (true);
 				}
 			}
@@ -1008,7 +1008,7 @@ public class GameManagerScript : MonoBehaviour
 				StngMinHS = "Minimum HeadShot: "+ MinHeadShot;
 				for (int k =0; k < killEnemy; k++)
 				{
-					enemyIndex = Random.Range(0, Arr_Enemies.Length);
+					enemyIndex = randomNumbers[k];
 					Arr_Enemies[enemyIndex].SetActive (true);
 				}
 		}
@@ -1031,7 +1031,7 @@ public class GameManagerScript : MonoBehaviour
 				StngLevelCash = "Level Cash: $ "+ levelCash;
 			for (int k =0; k < killEnemy; k++)
 			{
-				enemyIndex = Random.Range(0, Arr_Enemies.Length);
+				enemyIndex = randomNumbers[k];
 				Arr_Enemies[enemyIndex].SetActive (true);
 			}
 		}
@@ -1049,7 +1049,7 @@ public class GameManagerScript : MonoBehaviour
 				StngLevelCash = "Level Cash: $ "+ levelCash;
 			for (int k =0; k < killEnemy; k++)
 			{
-				enemyIndex = Random.Range(0, Arr_Enemies.Length);
+				enemyIndex = randomNumbers[k];
 				Arr_Enemies[enemyIndex].SetActive (true);
 			}
 		}
@@ -1067,7 +1067,7 @@ public class GameManagerScript : MonoBehaviour
 			StngMinHS = "Minimum HeadShot: "+ MinHeadShot;
 		for (int k =0; k < killEnemy; k++)
 			{
-				enemyIndex = Random.Range(0, Arr_Enemies.Length);
+				enemyIndex = randomNumbers[k];
 				Arr_Enemies[enemyIndex].SetActive (true);
 			}
 		}
@@ -1085,7 +1085,7 @@ public class GameManagerScript : MonoBehaviour
 			StngMinHS = "Minimum HeadShot: "+ MinHeadShot;
 			for (int k =0; k < killEnemy; k++)
 			{
-				enemyIndex = Random.Range(0, Arr_Enemies.Length);
+				enemyIndex = randomNumbers[k];
 				Arr_Enemies[enemyIndex].SetActive (true);
 			}
 			}
@@ -1103,7 +1103,7 @@ public class GameManagerScript : MonoBehaviour
 			StngMinHS = "Minimum HeadShot: "+ MinHeadShot;
 			for (int k =0; k < killEnemy; k++)
 			{
-				enemyIndex = Random.Range(0, Arr_Enemies.Length);
+				enemyIndex = randomNumbers[k];
 				Arr_Enemies[enemyIndex].SetActive (true);
 			}
 		}
@@ -1121,7 +1121,7 @@ public class GameManagerScript : MonoBehaviour
 			StngMinHS = "Minimum HeadShot: "+ MinHeadShot;
 			for (int k =0; k < killEnemy; k++)
 			{
-				enemyIndex = Random.Range(0, Arr_Enemies.Length);
+				enemyIndex = randomNumbers[k];
 				Arr_Enemies[enemyIndex].SetActive (true);
 			}
 		}
@@ -1139,7 +1139,7 @@ public class GameManagerScript : MonoBehaviour
 				StngMinHS = "Minimum HeadShot: "+ MinHeadShot;
 				for (int k =0; k < killEnemy; k++)
 				{
-					enemyIndex = Random.Range(0, Arr_Enemies.Length);
+					enemyIndex = randomNumbers[k];
 					Arr_Enemies[enemyIndex].SetActive (true);
 				}			
 			}
@@ -1157,7 +1157,7 @@ public class GameManagerScript : MonoBehaviour
 				StngMinHS = "Minimum HeadShot: "+ MinHeadShot;
 				for (int k =0; k < killEnemy; k++)
 				{
-					enemyIndex = Random.Range(0, Arr_Enemies.Length);
+					enemyIndex = randomNumbers[k];
 					Arr_Enemies[enemyIndex].SetActive (true);
 				}
 			}
@@ -1175,7 +1175,7 @@ public class GameManagerScript : MonoBehaviour
 				StngMinHS = "Minimum HeadShot: "+ MinHeadShot;
 				for (int k =0; k < killEnemy; k++)
 				{
-					enemyIndex = Random.Range(0, Arr_Enemies.Length);
+					enemyIndex = randomNumbers[k];
 					Arr_Enemies[enemyIndex].SetActive (true);
 				}
 			}
@@ -1193,7 +1193,7 @@ public class GameManagerScript : MonoBehaviour
 				StngMinHS = "Minimum HeadShot: "+ MinHeadShot;
 				for (int k =0; k < killEnemy; k++)
 				{
-					enemyIndex = Random.Range(0, Arr_Enemies.Length);
+					enemyIndex = randomNumbers[k];
 					Arr_Enemies[enemyIndex].SetActive (true);
 				}
 			}
@@ -1211,7 +1211,7 @@ public class GameManagerScript : MonoBehaviour
 				StngMinHS = "Minimum HeadShot: "+ MinHeadShot;
 				for (int k =0; k < killEnemy; k++)
 				{
-					enemyIndex = Random.Range(0, Arr_Enemies.Length);
+					enemyIndex = randomNumbers[k];
 					Arr_Enemies[enemyIndex].SetActive (true);
 				}
 			}
@@ -1229,7 +1229,7 @@ public class GameManagerScript : MonoBehaviour
 				StngMinHS = "Minimum HeadShot: "+ MinHeadShot;
 				for (int k =0; k < killEnemy; k++)
 				{
-					enemyIndex = Random.Range(0, Arr_Enemies.Length);
+					enemyIndex = randomNumbers[k];
 					Arr_Enemies[enemyIndex].SetActive (true);
 				}
 			}
@@ -1247,7 +1247,7 @@ public class GameManagerScript : MonoBehaviour
 				StngMinHS = "Minimum HeadShot: "+ MinHeadShot;
 				for (int k =0; k < killEnemy; k++)
 				{
-					enemyIndex = Random.Range(0, Arr_Enemies.Length);
+					enemyIndex = randomNumbers[k];
 					Arr_Enemies[enemyIndex].SetActive (true);
 				}
 			}
@@ -1265,7 +1265,7 @@ public class GameManagerScript : MonoBehaviour
 				StngMinHS = "Minimum HeadShot: "+ MinHeadShot;
 				for (int k =0; k < killEnemy; k++)
 				{
-					enemyIndex = Random.Range(0, Arr_Enemies.Length);
+					enemyIndex = randomNumbers[k];
 					Arr_Enemies[enemyIndex].SetActive (true);
 				}
 			}
@@ -1283,7 +1283,7 @@ public class GameManagerScript : MonoBehaviour
 				StngMinHS = "Minimum HeadShot: "+ MinHeadShot;
 				for (int k =0; k < killEnemy; k++)
 				{
-					enemyIndex = Random.Range(0, Arr_Enemies.Length);
+					enemyIndex = randomNumbers[k];
 					Arr_Enemies[enemyIndex].SetActive (true);
 				}
 		}
@@ -1576,9 +1576,8 @@ public class GameManagerScript : MonoBehaviour
 		StartCoroutine(LevelfailedTimeDelay());
 	}
 	/// <summary>
-	/// The 2 s wait uses scaled time and runs before timeScale is set to 0, so it completes. The 3
-	/// s wait after timeScale becomes 0 only finishes if something restores timeScale or the ad
-	/// flow resumes it, because WaitForSeconds is scaled.
+	/// Time is frozen only after the ad step, so the summary counters keep running during the 3 s
+	/// wait.
 	/// </summary>
 	public IEnumerator LevelfailedTimeDelay()
 	{
@@ -1586,9 +1585,6 @@ public class GameManagerScript : MonoBehaviour
 	GameOverPannel.SetActive(true);
 	SummaryPanel.SetActive(true);
 	Summary();
-	// Freezing time here also stalls the summary counters started just before, since they use
-	// WaitForSeconds.
-	Time.timeScale =0;
 	GamePlayCanvas.SetActive(false);
 	yield return new WaitForSeconds(3f);
 		// Ad fallback order on failure: Unity Ads, then Heyzap video, then Heyzap interstitial,
@@ -1609,6 +1605,7 @@ public class GameManagerScript : MonoBehaviour
 		{
 			AppLovin.ShowInterstitial();
 		}
+	Time.timeScale =0;
 	GameObject.Find("Player").GetComponent<FPSInputController>().enabled=false;
 	GameObject.Find("Player").GetComponent<FPSController>().enabled=false;
 	}
@@ -1617,7 +1614,7 @@ public class GameManagerScript : MonoBehaviour
 		StartCoroutine(LevelCompleteTimeDelay());
 	}
 	/// <summary>
-	/// Unlike the failure path, time is frozen only after the ad step, so the summary counters keep
+	/// As on the failure path, time is frozen only after the ad step, so the summary counters keep
 	/// running during the 3 s wait.
 	/// </summary>
 	public IEnumerator LevelCompleteTimeDelay()

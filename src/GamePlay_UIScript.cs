@@ -78,6 +78,7 @@ public class GamePlay_UIScript : MonoBehaviour {
 		}
 		GameObject.Find ("TimerSound").GetComponent<AudioSource>().enabled = true;			//-UnMute TimerSound--//
 		BtnSoundControl ();																	//-Call BtnSoundControler function to play button sound if enabled--//		
+		Time.timeScale = 1;																	//-Start timescale--//
 		PausePannel.SetActive (false);														//-disable PausePanel--//
 		GamePlayCanvas.SetActive (true);													//-enable GameplayCanvas--//
 		GameObject.Find ("GameManager").GetComponent<GameManagerScript> ().timestop = false;//-Start timetimer--//

@@ -30,6 +30,8 @@ public class MainMenuUIManagerScript : MonoBehaviour {
 	public AudioSource BtnClickSound;
 
 	void Start(){
+		// A finished level leaves timeScale at 0; resetting it here lets the menu's delays run.
+		Time.timeScale = 1;
 		Advertisement.Initialize("YOUR_UNITY_ADS_GAME_ID", false);
 		Heyzap.HeyzapAds.Start("YOUR_HEYZAP_PUBLISHER_ID", Heyzap.HeyzapAds.FLAG_NO_OPTIONS);
 
@@ -271,6 +273,12 @@ public class MainMenuUIManagerScript : MonoBehaviour {
 
 		GoogleMobileAdsDemoScript.instance.ShowInterstitial();
 		yield return new WaitForSeconds(0.5f);
+		// The first visit's bar ends with Loading false and the bar full; both are reset so the
+		// endless bar runs again.
+		if(!Loading){
+			Loading = true;
+			LoadingSlider.value = 0;
+		}
 		if(Loading){
 			LoadingImage.SetActive(true);
 			LoadingDelayEM();
