@@ -57,8 +57,6 @@ namespace UnityEngine
 	{
 		public GameObject gameObject;
 
-		public Transform transform { get { return gameObject.transform; } }
-
 		public T GetComponent<T> ()
 		{
 			return gameObject.GetComponent<T>();
@@ -197,13 +195,6 @@ namespace UnityEngine
 	public struct Vector3
 	{
 		public float x, y, z;
-
-		public Vector3 (float x, float y, float z)
-		{
-			this.x = x;
-			this.y = y;
-			this.z = z;
-		}
 	}
 
 	public struct Quaternion
@@ -346,7 +337,7 @@ namespace UnityEngine
 	/// </summary>
 	public static class Engine
 	{
-		public class Routine
+		internal class Routine
 		{
 			internal MonoBehaviour owner;
 			internal IEnumerator steps;
@@ -354,7 +345,7 @@ namespace UnityEngine
 			internal int frame;
 		}
 
-		public class Invocation
+		internal class Invocation
 		{
 			internal MonoBehaviour owner;
 			internal string method;
@@ -387,8 +378,7 @@ namespace UnityEngine
 		// The scene's objects, coroutines and invokes go; a name with no builder gives an empty scene.
 		public static void Load (string name)
 		{
-			Objects.ForEach(o => { o.destroyed = true; o.components.ForEach(c => c.destroyed = true); });
-			Objects.Clear();
+			Objects.ToList().ForEach(Object.Destroy);
 			Routines.Clear();
 			Invokes.Clear();
 			PendingScene = null;
