@@ -173,12 +173,24 @@ namespace UnityEngine
 
 		public void Invoke (string methodName, float time)
 		{
-			Engine.Invokes.Add(new Engine.Invocation { owner = this, method = methodName, wait = time, repeat = -1, frame = Engine.FrameCount });
+			StartCoroutine(Invoking(methodName, time, 0));
 		}
 
 		public void InvokeRepeating (string methodName, float time, float repeatRate)
 		{
-			Engine.Invokes.Add(new Engine.Invocation { owner = this, method = methodName, wait = time, repeat = repeatRate, frame = Engine.FrameCount });
+			StartCoroutine(Invoking(methodName, time, repeatRate));
+		}
+
+		// An invoke runs as a coroutine: it waits in scaled time, calls, and repeats while repeatRate is set.
+		IEnumerator Invoking (string methodName, float time, float repeatRate)
+		{
+			yield return new WaitForSeconds(time);
+			Engine.Call(this, methodName);
+			while (repeatRate > 0)
+			{
+				yield return new WaitForSeconds(repeatRate);
+				Engine.Call(this, methodName);
+			}
 		}
 	}
 
@@ -332,7 +344,7 @@ namespace UnityEngine
 
 	/// <summary>
 	/// Not Unity's: the host that plays the engine's part. Scenes are built by the builders
-	/// registered in build order; each Frame runs Start, Update, coroutines and invokes, then a
+	/// registered in build order; each Frame runs Start, Update and coroutines (invokes too), then a
 	/// requested scene load or quit.
 	/// </summary>
 	public static class Engine
@@ -345,22 +357,12 @@ namespace UnityEngine
 			internal int frame;
 		}
 
-		internal class Invocation
-		{
-			internal MonoBehaviour owner;
-			internal string method;
-			internal float wait;
-			internal float repeat;
-			internal int frame;
-		}
-
 		public static readonly List<string> SceneNames = new List<string>();
 		static readonly Dictionary<string, Action> builders = new Dictionary<string, Action>();
 		public static readonly List<GameObject> Objects = new List<GameObject>();
 		public static readonly SortedDictionary<string, object> Prefs = new SortedDictionary<string, object>();
 		public static readonly HashSet<KeyCode> Keys = new HashSet<KeyCode>();
 		internal static readonly List<Routine> Routines = new List<Routine>();
-		internal static readonly List<Invocation> Invokes = new List<Invocation>();
 		public static string Scene;
 		public static string PendingScene;
 		public static bool Quitting;
@@ -375,12 +377,11 @@ namespace UnityEngine
 			builders[name] = builder;
 		}
 
-		// The scene's objects, coroutines and invokes go; a name with no builder gives an empty scene.
+		// The scene's objects and coroutines (invokes among them) go; a name with no builder gives an empty scene.
 		public static void Load (string name)
 		{
 			Objects.ToList().ForEach(Object.Destroy);
 			Routines.Clear();
-			Invokes.Clear();
 			PendingScene = null;
 			Scene = name;
 			Action builder;
@@ -422,23 +423,6 @@ namespace UnityEngine
 				{
 					Routines.Remove(routine);
 					Run(routine);
-				}
-			}
-			foreach (Invocation invocation in Invokes.ToList())
-			{
-				if (invocation.frame == FrameCount || invocation.owner.destroyed || !Invokes.Contains(invocation))
-				{
-					continue;
-				}
-				invocation.wait -= Time.deltaTime;
-				if (invocation.wait <= 0)
-				{
-					if (invocation.repeat < 0)
-					{
-						Invokes.Remove(invocation);
-					}
-					invocation.wait += invocation.repeat;
-					Call(invocation.owner, invocation.method);
 				}
 			}
 			if (PendingScene != null)
