@@ -1576,8 +1576,8 @@ public class GameManagerScript : MonoBehaviour
 		StartCoroutine(LevelfailedTimeDelay());
 	}
 	/// <summary>
-	/// Time is frozen only after the ad step, so the summary counters keep running during the 3 s
-	/// wait.
+	/// Time is frozen only after the ad step; the summary counters wait in real time, so they run
+	/// on once it is frozen.
 	/// </summary>
 	public IEnumerator LevelfailedTimeDelay()
 	{
@@ -1614,8 +1614,8 @@ public class GameManagerScript : MonoBehaviour
 		StartCoroutine(LevelCompleteTimeDelay());
 	}
 	/// <summary>
-	/// As on the failure path, time is frozen only after the ad step, so the summary counters keep
-	/// running during the 3 s wait.
+	/// As on the failure path, time is frozen only after the ad step, and the summary counters run
+	/// on in real time.
 	/// </summary>
 	public IEnumerator LevelCompleteTimeDelay()
 	{
@@ -1644,14 +1644,14 @@ public class GameManagerScript : MonoBehaviour
 		StartCoroutine(LevelCashTimeDelay());
 	}
 	/// <summary>
-	/// Counts the displayed level cash up from 0 in one step per frame; a 0.0001 s wait ends after
-	/// one frame, so the speed follows frame rate.
+	/// Counts the displayed level cash up from 0 in one step per frame; a 0.0001 s real-time wait
+	/// ends after one frame, so the speed follows frame rate.
 	/// </summary>
 	public IEnumerator LevelCashTimeDelay()
 	{
 		for (int i = 0; i <= levelCash; i++)
 		{
-			yield return new WaitForSeconds(0.0001f);
+			yield return new WaitForSecondsRealtime(0.0001f);
 			LC_Text.text = i.ToString ();
 		}
 	}
@@ -1679,7 +1679,7 @@ public class GameManagerScript : MonoBehaviour
 		for (int i = 0; i <= headShotCount; i++)
 		{
 			
-			yield return new WaitForSeconds(0.3f);
+			yield return new WaitForSecondsRealtime(0.3f);
 			HSK_Text.text = i.ToString ();
 		}
 	}
@@ -1688,7 +1688,7 @@ public class GameManagerScript : MonoBehaviour
 		for (int i = 0; i <= HeadSAmount; i++)
 		{
 			
-			yield return new WaitForSeconds(0.01f);
+			yield return new WaitForSecondsRealtime(0.01f);
 			HSA_Text.text = i.ToString ();
 		}
 	}	
@@ -1697,7 +1697,7 @@ public class GameManagerScript : MonoBehaviour
 		for (int i = 0; i <= bodyShotCount; i++)
 		{
 			
-			yield return new WaitForSeconds(0.3f);
+			yield return new WaitForSecondsRealtime(0.3f);
 			BSK_Text.text = i.ToString ();
 		}
 	}
@@ -1706,7 +1706,7 @@ public class GameManagerScript : MonoBehaviour
 		for (int i = 0; i <= BodySAmount; i++)
 		{
 			
-			yield return new WaitForSeconds(0.01f);
+			yield return new WaitForSecondsRealtime(0.01f);
 			BSA_Text.text = i.ToString ();
 		}
 	}
@@ -1715,7 +1715,7 @@ public class GameManagerScript : MonoBehaviour
 		for (int i = 0; i <= totalKilled; i++)
 		{
 			
-			yield return new WaitForSeconds(0.3f);
+			yield return new WaitForSecondsRealtime(0.3f);
 			TK_Text.text = i.ToString ();
 		}
 	}
@@ -1724,7 +1724,7 @@ public class GameManagerScript : MonoBehaviour
 		for (int i = 0; i <= (TotalHBSAmount); i++)
 		{
 			
-			yield return new WaitForSeconds(0.01f);
+			yield return new WaitForSecondsRealtime(0.01f);
 			TBHSA_Text.text = i.ToString ();
 		}
 	}
@@ -1743,7 +1743,7 @@ public class GameManagerScript : MonoBehaviour
 			btnRetry.interactable = false;
 			btnRetrySecnd.interactable = false;
 			ScoringSoundControl();
-			yield return new WaitForSeconds(0.0001f);
+			yield return new WaitForSecondsRealtime(0.0001f);
 			CE_Text.text = i.ToString ();
 			btnGoBack.interactable = true;
 			btnNextLevel.interactable = true;

@@ -204,6 +204,17 @@ namespace UnityEngine
 		}
 	}
 
+	// Waits in unscaled time, so it runs on while timeScale is 0.
+	public class WaitForSecondsRealtime
+	{
+		internal float seconds;
+
+		public WaitForSecondsRealtime (float seconds)
+		{
+			this.seconds = seconds;
+		}
+	}
+
 	public struct Vector3
 	{
 		public float x, y, z;
@@ -354,6 +365,7 @@ namespace UnityEngine
 			internal MonoBehaviour owner;
 			internal IEnumerator steps;
 			internal float wait;
+			internal bool realtime;
 			internal int frame;
 		}
 
@@ -418,7 +430,7 @@ namespace UnityEngine
 				{
 					continue;
 				}
-				routine.wait -= Time.deltaTime;
+				routine.wait -= routine.realtime ? step : Time.deltaTime;
 				if (routine.wait <= 0)
 				{
 					Routines.Remove(routine);
@@ -438,14 +450,17 @@ namespace UnityEngine
 			}
 		}
 
-		// Runs a coroutine up to its next yield: null waits one frame, WaitForSeconds scaled time.
+		// Runs a coroutine up to its next yield: null waits one frame, WaitForSeconds scaled time,
+		// WaitForSecondsRealtime unscaled time.
 		internal static void Run (Routine routine)
 		{
 			routine.frame = FrameCount;
 			if (routine.steps.MoveNext())
 			{
 				WaitForSeconds wait = routine.steps.Current as WaitForSeconds;
-				routine.wait = wait == null ? 0 : wait.seconds;
+				WaitForSecondsRealtime realtime = routine.steps.Current as WaitForSecondsRealtime;
+				routine.realtime = realtime != null;
+				routine.wait = wait != null ? wait.seconds : realtime != null ? realtime.seconds : 0;
 				Routines.Add(routine);
 			}
 		}

@@ -238,12 +238,13 @@ public class JobTests : Session {
 
 	[Fact]
 	public void Job15_EndSummaryCountsUp () {
-		Level(0, 0);
-		Kill(2, 0);
+		Level(0, 11);
+		Kill(4, 2);
 		WaitFor(() => Shows("LevelCompletedPanel"));
 		Assert.False(Pressable("btnGoBack"));
-		Wait(3);
-		Assert.Equal(new[] { "2", "40", "0", "0", "2", "40", "80", "120" },
+		WaitFor(() => Time.timeScale == 0);
+		Wait(6);
+		Assert.Equal(new[] { "4", "80", "2", "20", "6", "100", "340", "440" },
 			new[] { "HSK_Text", "HSA_Text", "BSK_Text", "BSA_Text", "TK_Text", "TBHSA_Text", "LC_Text", "CE_Text" }.Select(Text));
 		Assert.True(new[] { "btnGoBack", "btnGoBackSecnd", "btnNextLevel", "btnRetry", "btnRetrySecnd" }.All(Pressable));
 	}
