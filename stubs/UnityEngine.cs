@@ -365,7 +365,6 @@ namespace UnityEngine
 			internal MonoBehaviour owner;
 			internal IEnumerator steps;
 			internal float wait;
-			internal bool realtime;
 			internal int frame;
 		}
 
@@ -430,7 +429,7 @@ namespace UnityEngine
 				{
 					continue;
 				}
-				routine.wait -= routine.realtime ? step : Time.deltaTime;
+				routine.wait -= routine.steps.Current is WaitForSecondsRealtime ? step : Time.deltaTime;
 				if (routine.wait <= 0)
 				{
 					Routines.Remove(routine);
@@ -459,7 +458,6 @@ namespace UnityEngine
 			{
 				WaitForSeconds wait = routine.steps.Current as WaitForSeconds;
 				WaitForSecondsRealtime realtime = routine.steps.Current as WaitForSecondsRealtime;
-				routine.realtime = realtime != null;
 				routine.wait = wait != null ? wait.seconds : realtime != null ? realtime.seconds : 0;
 				Routines.Add(routine);
 			}
