@@ -1483,9 +1483,9 @@ public class GameManagerScript : MonoBehaviour
 			LF_Panel();
          }
  		// The win check compares kill_Count to killEnemy with equality, so it relies on kills
- 		// being counted one at a time. GameTime >= 0.1 keeps a kill after the time-out window from
- 		// counting as a win.
- 		if(!levelCompleted && kill_Count == killEnemy && PlayerHealth.HP >= 0 && PlayerPrefs.GetString("SceneName")=="SMode" && GameTime >= 0.1 )
+ 		// being counted one at a time. levelFailed keeps a kill made after a time-out or death,
+ 		// before its panel shows, from counting as a win.
+ 		if(!levelCompleted && !levelFailed && kill_Count == killEnemy && PlayerHealth.HP >= 0 && PlayerPrefs.GetString("SceneName")=="SMode" && GameTime >= 0.1 )
         {
 			   if(GameObject.Find ("LevelFailedPanel") ||GameObject.Find ("PausePanel") || GameObject.Find ("LevelCompletedPanel")|| GameObject.Find ("ObjectivePanel"))
 			   {

@@ -193,8 +193,12 @@ public class JobTests : Session {
 		WaitFor(() => Text("ReasonText") != "", 1);
 		Assert.Equal(" ' Time Out ' ", Text("ReasonText"));
 		Assert.Equal(30, PlayerPrefs.GetInt("Cash"));
+		Kill(1, 1);
+		Assert.Equal(30, PlayerPrefs.GetInt("Cash"));
+		Assert.Equal(0, PlayerPrefs.GetInt("0_LevelLock_1"));
 		Wait(2.1f);
 		Assert.True(Shows("LevelFailedPanel"));
+		Assert.False(Shows("LevelCompletedPanel"));
 		Assert.True(Shows("SummaryPanel"));
 		Wait(1);
 		Assert.Equal("1", Text("HSK_Text"));
@@ -204,17 +208,22 @@ public class JobTests : Session {
 	[Fact]
 	public void Job13_DeathLeavesACameraPaysAndFails () {
 		PlayerPrefs.SetInt("sound", 1);
-		Level(0, 0);
-		Game.headShotCount = 1;
+		Level(0, 14);
+		Game.headShotCount = 9;
+		Game.bodyShotCount = 1;
 		Health.HP = 0;
 		Frame();
 		Assert.Equal(" ' You Died ' ", Text("ReasonText"));
 		Assert.NotNull(GameObject.Find("PlayerDeadObj(Clone)"));
 		Assert.Equal(1, Count("Sound GameManager PlayOneShot PlayerDeathSoundClip"));
-		Assert.Equal(20, PlayerPrefs.GetInt("Cash"));
+		Assert.Equal(190, PlayerPrefs.GetInt("Cash"));
 		Wait(2.1f);
 		Assert.Null(GameObject.Find("PlayerDeadObj(Clone)"));
 		Assert.True(Shows("LevelFailedPanel"));
+		WaitFor(() => Time.timeScale == 0);
+		Wait(1);
+		Assert.Equal("190", Text("CE_Text"));
+		Assert.True(Pressable("btnRetry"));
 	}
 
 	[Fact]
