@@ -479,7 +479,7 @@ public class GameManagerScript : MonoBehaviour
 				minutes = Mathf.Floor(GameTime / 60);
 				seconds = Mathf.Floor(GameTime % 60);
 				StrngTagLine = "Its Time to Show!";
-				StngObjective = "Kill "+ killEnemy + " enemies in " +seconds+ " Sec ";
+				StngObjective = "Kill "+ killEnemy + " enemies in " +GameTime+ " Sec ";
 				StngLevelCash = "Level Cash: $ "+ levelCash;
 				
 			for (int k =0; k < killEnemy; k++)
@@ -497,7 +497,7 @@ public class GameManagerScript : MonoBehaviour
 			minutes = Mathf.Floor(GameTime / 60);
 			seconds = Mathf.Floor(GameTime % 60);
 			StrngTagLine = "Time to prove your skills !";
-			StngObjective = "Kill "+ killEnemy + " enemies in " +seconds+ " sec.";
+			StngObjective = "Kill "+ killEnemy + " enemies in " +GameTime+ " sec.";
 			StngLevelCash = "Level Cash: $ "+ levelCash;
 		for (int k =0; k < killEnemy; k++)
 			{
@@ -514,7 +514,7 @@ public class GameManagerScript : MonoBehaviour
 			minutes = Mathf.Floor(GameTime / 60);
             seconds = Mathf.Floor(GameTime % 60);
 			StrngTagLine = "Need your shooting skills !";
-			StngObjective = "Kill "+ killEnemy + " enemies in " +seconds+ " sec.";
+			StngObjective = "Kill "+ killEnemy + " enemies in " +GameTime+ " sec.";
 			StngLevelCash = "Level Cash: $ "+ levelCash;
 			StngMinHS = "Minimum HeadShot: "+ MinHeadShot;
 			for (int k =0; k < killEnemy; k++)
@@ -789,7 +789,7 @@ public class GameManagerScript : MonoBehaviour
 			minutes = Mathf.Floor(GameTime / 60);
 			seconds = Mathf.Floor(GameTime % 60);
 			StrngTagLine = "More HeadShots, More Cash";
-			StngObjective = "Kill "+ killEnemy + " enemies in " +minutes+ " Min";
+			StngObjective = "Kill "+ killEnemy + " enemies in " +seconds+ " sec.";
 			StngLevelCash = "Level Cash: $ "+ levelCash;
 			StngMinHS = "Minimum HeadShot: "+ MinHeadShot;
 			for (int k =0; k < killEnemy; k++)
@@ -807,7 +807,7 @@ public class GameManagerScript : MonoBehaviour
 			minutes = Mathf.Floor(GameTime / 60);
 			seconds = Mathf.Floor(GameTime % 60);
 			StrngTagLine = "Time to prove your skills !";
-			StngObjective = "Kill "+ killEnemy + " enemies in " +seconds+ " sec.";
+			StngObjective = "Kill "+ killEnemy + " enemies in " +GameTime+ " sec.";
 			StngLevelCash = "Level Cash: $ "+ levelCash;
 			for (int k =0; k < killEnemy; k++)
 				{
@@ -1026,7 +1026,7 @@ public class GameManagerScript : MonoBehaviour
 				minutes = Mathf.Floor(GameTime / 60);
 				seconds = Mathf.Floor(GameTime % 60);
 				StrngTagLine = "Time to Begin!";
-				StngObjective = "Kill "+ killEnemy + " enemies in " +seconds+ " sec.";
+				StngObjective = "Kill "+ killEnemy + " enemies in " +GameTime+ " sec.";
 				StngMinHS = "Minimum HeadShot: "+ MinHeadShot;
 				StngLevelCash = "Level Cash: $ "+ levelCash;
 			for (int k =0; k < killEnemy; k++)
@@ -1062,7 +1062,7 @@ public class GameManagerScript : MonoBehaviour
 			minutes = Mathf.Floor(GameTime / 60);
 			seconds = Mathf.Floor(GameTime % 60);
 			StrngTagLine = "Great Work, Go on!";
-			StngObjective = "Kill "+ killEnemy + " enemies in " +seconds+ " sec.";
+			StngObjective = "Kill "+ killEnemy + " enemies in " +GameTime+ " sec.";
 			StngLevelCash = "Level Cash: $ "+ levelCash;
 			StngMinHS = "Minimum HeadShot: "+ MinHeadShot;
 		for (int k =0; k < killEnemy; k++)
@@ -1080,7 +1080,7 @@ public class GameManagerScript : MonoBehaviour
 			minutes = Mathf.Floor(GameTime / 60);
             seconds = Mathf.Floor(GameTime % 60);
 			StrngTagLine = "Feel like a Real Sniper!";
-			StngObjective = "Kill "+ killEnemy + " enemies in " +seconds+ " sec.";
+			StngObjective = "Kill "+ killEnemy + " enemies in " +GameTime+ " sec.";
 			StngLevelCash = "Level Cash: $ "+ levelCash;
 			StngMinHS = "Minimum HeadShot: "+ MinHeadShot;
 			for (int k =0; k < killEnemy; k++)
