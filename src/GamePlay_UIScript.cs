@@ -153,11 +153,11 @@ public class GamePlay_UIScript : MonoBehaviour {
 			// tick.
 			stngBullets = " " + GunManager.ClipSize + "/" + GunManager.Clip;				//-Assigning Bullets Value in a String stngBullets--//
 
-			// Moves a fixed 3 rounds from reserve into the magazine each time it empties; for
-			// example, ClipSize 9 and Clip 0 become 6 and 3.
+			// Moves up to 3 rounds from reserve into the magazine each time it empties; for
+			// example, ClipSize 9 and Clip 0 become 6 and 3, and ClipSize 2 becomes 0 and 2.
 			if (GunManager.Clip <= 0 && GunManager.ClipSize > 0) {							//-If Clip( Bullets of Magazine ) is less then 0--//
-				GunManager.ClipSize -= 3;													//-Alert an Extra Clip--//
-				GunManager.Clip = 3;														//-Assign bullets / Clip on obtaining an extra Magazine--//
+				GunManager.Clip = Mathf.Min (3, GunManager.ClipSize);						//-Assign bullets / Clip on obtaining an extra Magazine--//
+				GunManager.ClipSize -= GunManager.Clip;										//-Alert an Extra Clip--//
 			}
 			else if (GunManager.ClipSize <= 0 && GunManager.Clip <= 0) {					//-If no more bullets left--//
 				// After the first out-of-ammo tick the method returns early, so the text stays at
