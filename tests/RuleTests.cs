@@ -6,7 +6,7 @@ using UnityEngine.Advertisements;
 using Xunit;
 
 /// <summary>
-/// The rules that the jobs rest on, where a job's test doesn't already cover them.
+/// The rules that the features rest on, where a feature's test doesn't already cover them.
 /// </summary>
 public class RuleTests : Session {
 

@@ -5,12 +5,12 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// One test a job of shared/JOBS.md, numbered as there.
+/// One test for each thing the menu, story mode, endless mode and the in-game UI do.
 /// </summary>
-public class JobTests : Session {
+public class FeatureTests : Session {
 
 	[Fact]
-	public void Job01_OpeningTheMenu () {
+	public void OpeningTheMenu () {
 		Load("MainMenu");
 		Assert.Contains("Ad UnityAds Initialize", Log);
 		Assert.Contains("Ad Heyzap Start", Log);
@@ -30,7 +30,7 @@ public class JobTests : Session {
 	}
 
 	[Fact]
-	public void Job02_StoryModeButton () {
+	public void StoryModeButton () {
 		Load("MainMenu");
 		Menu.MainMenuUIController("SMode");
 		Frame();
@@ -39,7 +39,7 @@ public class JobTests : Session {
 	}
 
 	[Fact]
-	public void Job03_EndlessModeButtonCyclesTheScenes () {
+	public void EndlessModeButtonCyclesTheScenes () {
 		PlayerPrefs.SetInt("MainMenuLoading", 1);
 		foreach (string scene in new[] { "MegaCitySceneWithNewBuildings", "MilitaryScene", "DesertScene", "MegaCitySceneWithNewBuildings" })
 		{
@@ -56,7 +56,7 @@ public class JobTests : Session {
 	}
 
 	[Fact]
-	public void Job04_SettingsAndHelpPanels () {
+	public void SettingsAndHelpPanels () {
 		Load("MainMenu");
 		Menu.MainMenuUIController("Setting");
 		Wait(1.4f);
@@ -73,7 +73,7 @@ public class JobTests : Session {
 	}
 
 	[Fact]
-	public void Job05_HelpImagesMoveWithinBounds () {
+	public void HelpImagesMoveWithinBounds () {
 		Load("MainMenu");
 		for (int i = 0; i < 3; i++)
 		{
@@ -94,7 +94,7 @@ public class JobTests : Session {
 	}
 
 	[Fact]
-	public void Job06_StoreShowsAnAdThenLoadsTheGunStore () {
+	public void StoreShowsAnAdThenLoadsTheGunStore () {
 		AppLovin.Preloaded = true;
 		Load("MainMenu");
 		Menu.MainMenuUIController("Store");
@@ -105,7 +105,7 @@ public class JobTests : Session {
 	}
 
 	[Fact]
-	public void Job07_LinksOpenTheirAddresses () {
+	public void LinksOpenTheirAddresses () {
 		Load("MainMenu");
 		Menu.MainMenuUIController("Rate");
 		Menu.MainMenuUIController("More");
@@ -118,7 +118,7 @@ public class JobTests : Session {
 	}
 
 	[Fact]
-	public void Job08_ExitMenu () {
+	public void ExitMenu () {
 		Load("MainMenu");
 		Key(KeyCode.Escape, 3);
 		Assert.Equal(1, Count("Ad Google Interstitial Show"));
@@ -136,7 +136,7 @@ public class JobTests : Session {
 	}
 
 	[Fact]
-	public void Job09_StoryLevelSetUpTypesTheObjective () {
+	public void StoryLevelSetUpTypesTheObjective () {
 		Level(0, 4, false);
 		Assert.False(Pressable("btnStart"));
 		Wait(0.5f);
@@ -151,7 +151,7 @@ public class JobTests : Session {
 	}
 
 	[Fact]
-	public void Job10_StartButtonRunsTheCountdown () {
+	public void StartButtonRunsTheCountdown () {
 		Level(0, 0);
 		Assert.False(Shows("ObjectivePanel"));
 		Assert.True(Shows("GamePlayCanvas"));
@@ -162,7 +162,7 @@ public class JobTests : Session {
 	}
 
 	[Fact]
-	public void Job11_KillReports () {
+	public void KillReports () {
 		PlayerPrefs.SetInt("sound", 1);
 		Level(0, 0);
 		Kill(0, 1);
@@ -184,7 +184,7 @@ public class JobTests : Session {
 	}
 
 	[Fact]
-	public void Job12_TimeOutPaysTheShotsAndFails () {
+	public void TimeOutPaysTheShotsAndFails () {
 		Level(0, 0);
 		Game.headShotCount = 1;
 		Game.bodyShotCount = 1;
@@ -206,7 +206,7 @@ public class JobTests : Session {
 	}
 
 	[Fact]
-	public void Job13_DeathLeavesACameraPaysAndFails () {
+	public void DeathLeavesACameraPaysAndFails () {
 		PlayerPrefs.SetInt("sound", 1);
 		Level(0, 14);
 		Game.headShotCount = 9;
@@ -227,7 +227,7 @@ public class JobTests : Session {
 	}
 
 	[Fact]
-	public void Job14_WinUnlocksAndPaysOrFailsTheQuota () {
+	public void WinUnlocksAndPaysOrFailsTheQuota () {
 		Level(0, 0);
 		Kill(2, 0);
 		Assert.Equal(1, PlayerPrefs.GetInt("0_LevelLock_1"));
@@ -246,7 +246,7 @@ public class JobTests : Session {
 	}
 
 	[Fact]
-	public void Job15_EndSummaryCountsUp () {
+	public void EndSummaryCountsUp () {
 		Level(0, 11);
 		Kill(4, 2);
 		WaitFor(() => Shows("LevelCompletedPanel"));
@@ -259,7 +259,7 @@ public class JobTests : Session {
 	}
 
 	[Fact]
-	public void Job16_LastTenSecondsTick () {
+	public void LastTenSecondsTick () {
 		PlayerPrefs.SetInt("sound", 1);
 		Level(0, 0);
 		Wait(48);
@@ -272,7 +272,7 @@ public class JobTests : Session {
 	}
 
 	[Fact]
-	public void Job17_EndlessModeSpawnsAWave () {
+	public void EndlessModeSpawnsAWave () {
 		PlayerPrefs.SetString("SceneName", "EMode");
 		Load("MilitaryScene");
 		Assert.Equal(" Do your best to survive as long\nas you can!", Text("LevelDetailPauseTxt"));
@@ -287,7 +287,7 @@ public class JobTests : Session {
 	}
 
 	[Fact]
-	public void Job18_PauseAndResume () {
+	public void PauseAndResume () {
 		PlayerPrefs.SetInt("music", 1);
 		Level(0, 0, false);
 		UI.Pause();
@@ -320,7 +320,7 @@ public class JobTests : Session {
 	}
 
 	[Fact]
-	public void Job19_RestartLoadsTheLevelAgain () {
+	public void RestartLoadsTheLevelAgain () {
 		PlayerPrefs.SetString("SceneName", "SMode");
 		Load("DesertScene");
 		GameObject manager = Obj("GameManager");
@@ -331,7 +331,7 @@ public class JobTests : Session {
 	}
 
 	[Fact]
-	public void Job20_EndPanelButtons () {
+	public void EndPanelButtons () {
 		foreach (string button in new[] { "GOBack", "Exit", "NextLevel" })
 		{
 			Level(0, 0);
@@ -350,7 +350,7 @@ public class JobTests : Session {
 	}
 
 	[Fact]
-	public void Job21_HealthBoostAndItsCooldown () {
+	public void HealthBoostAndItsCooldown () {
 		Advertisement.Ready = true;
 		Level(0, 0);
 		Health.HP = 50;
@@ -371,7 +371,7 @@ public class JobTests : Session {
 	}
 
 	[Fact]
-	public void Job22_AmmoRefillsAndStops () {
+	public void AmmoRefillsAndStops () {
 		Level(0, 0);
 		Wait(0.2f);
 		Assert.Equal(" 9/3", Text("BulletsText"));
@@ -392,7 +392,7 @@ public class JobTests : Session {
 	}
 
 	[Fact]
-	public void Job23_StoreFromGameplay () {
+	public void StoreFromGameplay () {
 		Level(0, 0);
 		UI.Store();
 		Frame();
@@ -401,7 +401,7 @@ public class JobTests : Session {
 	}
 
 	[Fact]
-	public void Job24_SoundsPlayOnlyWhenSoundIsOne () {
+	public void SoundsPlayOnlyWhenSoundIsOne () {
 		Level(0, 0, false);
 		Wait(4);
 		Game.ObjectiveBtnController("Start");
@@ -424,7 +424,7 @@ public class JobTests : Session {
 	}
 
 	[Fact]
-	public void Job25_HomeKeyClearsMainMenuLoading () {
+	public void HomeKeyClearsMainMenuLoading () {
 		Load("MainMenu");
 		Key(KeyCode.Home);
 		Assert.Equal(0, PlayerPrefs.GetInt("MainMenuLoading"));
@@ -435,7 +435,7 @@ public class JobTests : Session {
 	}
 
 	[Fact]
-	public void Job26_EnemySounds () {
+	public void EnemySounds () {
 		PlayerPrefs.SetInt("sound", 1);
 		Level(0, 0, false);
 		foreach (string enemy in new[] { "EnemyDie", "EnemyFire" })
